@@ -1,0 +1,6 @@
+namespace EscapeEngine{
+	[System.Serializable]
+	public abstract class GameplayAction{
+		public abstract bool Invoke();
+	}
+}
